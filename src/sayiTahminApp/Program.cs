@@ -6,32 +6,32 @@ namespace sayiTahminApp
     {
         static void Main(string[] args)
         {
-            int[,] tenbirler = { 
+            int[,] birler = { 
                     { 1,3,5,7,9,11,13,15}, 
                     { 17,19,21,23,25,27,29,31}, 
                     { 33,35,37,39,41,43,45,47}, 
                     { 49,51,53,55,57,59,61,63}};
-            int[,] tensoncular = { 
+            int[,] dortler = { 
                     { 4,5,6,7,12,13,14,15}, 
                     { 20,21,22,23,28,29,30,31}, 
                     { 36,37,38,39,44,45,46,47}, 
                     {52,53,54,55,60,61,62,63}};
-            int[,] yirmibirler = { 
+            int[,] ikiler = { 
                     { 2,3,6,7,10,11,14,15}, 
                     { 18,19,22,23,26,27,30,31}, 
                     { 34,35,38,39,42,43,46,47}, 
                     { 50,51,54,55,58,59,62,63}};
-            int[,] seksenbirler = { 
+            int[,] otuzikiler = { 
                     { 32,33,34,35,36,37,38,39}, 
                     { 40,41,42,43,44,45,46,47}, 
                     { 48,49,50,51,52,53,54,55}, 
                     { 56,57,58,59,60,61,62,63}};
-            int[,] ellialtilar = { 
+            int[,] onaltilar = { 
                     { 16,17,18,19,20,21,22,23}, 
                     { 24,25,26,27,28,29,30,31}, 
                     { 48,49,50,51,52,53,54,55}, 
                     { 56,57,58,59,60,61,62,63}};
-            int[,] otuzikiler = { 
+            int[,] sekizler = { 
                     { 8,9,10,11,12,13,14,15}, 
                     { 24,25,26,27,28,29,30,31}, 
                     { 40,41,42,43,44,45,46,47}, 
@@ -53,54 +53,54 @@ namespace sayiTahminApp
                 Console.ForegroundColor = ConsoleColor.White;
                 Console.ReadLine();
 
-                hesapla(tenbirler);
+                hesapla(birler);
                 Console.WriteLine("Tutduğunuz sayı bunların içinde varmı?");
                 var tbi = Console.ReadLine();
                 if (tbi.ToLower() == "v")
                 {
-                    toplam += tenbirler[0, 0];
+                    toplam += birler[0, 0];
                 }
 
                 Console.WriteLine("----------------------------------");
-                hesapla(tensoncular);
+                hesapla(dortler);
                 Console.WriteLine("Tutduğunuz sayı bunların içinde varmı?");
                 var tso = Console.ReadLine();
                 if (tso.ToLower() == "v")
                 {
-                    toplam += tensoncular[0, 0];
+                    toplam += dortler[0, 0];
                 }
                 Console.WriteLine("----------------------------------");
-                hesapla(yirmibirler);
+                hesapla(ikiler);
                 Console.WriteLine("Tutduğunuz sayı bunların içinde varmı?");
                 var yb = Console.ReadLine();
                 if (yb.ToLower() == "v")
                 {
-                    toplam += yirmibirler[0, 0];
+                    toplam += ikiler[0, 0];
                 }
                 Console.WriteLine("----------------------------------");
-                hesapla(seksenbirler);
+                hesapla(otuzikiler);
                 Console.WriteLine("Tutduğunuz sayı bunların içinde varmı?");
                 var so = Console.ReadLine();
                 if (so.ToLower() == "v")
                 {
-                    toplam += seksenbirler[0, 0];
+                    toplam += otuzikiler[0, 0];
                 }
                 Console.WriteLine("----------------------------------");
-                hesapla(ellialtilar);
+                hesapla(onaltilar);
                 Console.WriteLine("Tutduğunuz sayı bunların içinde varmı?");
                 var ea = Console.ReadLine();
                 if (ea.ToLower() == "v")
                 {
-                    toplam += ellialtilar[0, 0];
+                    toplam += onaltilar[0, 0];
                 }
 
                 Console.WriteLine("----------------------------------");
-                hesapla(otuzikiler);
+                hesapla(sekizler);
                 Console.WriteLine("Tutduğunuz sayı bunların içinde varmı?");
                 var op = Console.ReadLine();
                 if (op.ToLower() == "v")
                 {
-                    toplam += otuzikiler[0, 0];
+                    toplam += sekizler[0, 0];
                 }
 
                 Console.WriteLine("----------------------------------");
