@@ -40,7 +40,7 @@ namespace sayiTahminApp
             Console.Title = "Sayi Tahmin Oyunu";
 
 
-            string t = null;
+            string tekrar = null;
             do
             {
                 int toplam = default;
@@ -53,7 +53,7 @@ namespace sayiTahminApp
                 Console.ForegroundColor = ConsoleColor.White;
                 Console.ReadLine();
 
-                hesapla(birler);
+                kartiGoster(birler);
                 Console.WriteLine("Tutduğunuz sayı bunların içinde varmı?");
                 var tbi = Console.ReadLine();
                 if (tbi.ToLower() == "v")
@@ -62,7 +62,7 @@ namespace sayiTahminApp
                 }
 
                 Console.WriteLine("----------------------------------");
-                hesapla(dortler);
+                kartiGoster(dortler);
                 Console.WriteLine("Tutduğunuz sayı bunların içinde varmı?");
                 var tso = Console.ReadLine();
                 if (tso.ToLower() == "v")
@@ -70,7 +70,7 @@ namespace sayiTahminApp
                     toplam += dortler[0, 0];
                 }
                 Console.WriteLine("----------------------------------");
-                hesapla(ikiler);
+                kartiGoster(ikiler);
                 Console.WriteLine("Tutduğunuz sayı bunların içinde varmı?");
                 var yb = Console.ReadLine();
                 if (yb.ToLower() == "v")
@@ -78,7 +78,7 @@ namespace sayiTahminApp
                     toplam += ikiler[0, 0];
                 }
                 Console.WriteLine("----------------------------------");
-                hesapla(otuzikiler);
+                kartiGoster(otuzikiler);
                 Console.WriteLine("Tutduğunuz sayı bunların içinde varmı?");
                 var so = Console.ReadLine();
                 if (so.ToLower() == "v")
@@ -86,7 +86,7 @@ namespace sayiTahminApp
                     toplam += otuzikiler[0, 0];
                 }
                 Console.WriteLine("----------------------------------");
-                hesapla(onaltilar);
+                kartiGoster(onaltilar);
                 Console.WriteLine("Tutduğunuz sayı bunların içinde varmı?");
                 var ea = Console.ReadLine();
                 if (ea.ToLower() == "v")
@@ -95,7 +95,7 @@ namespace sayiTahminApp
                 }
 
                 Console.WriteLine("----------------------------------");
-                hesapla(sekizler);
+                kartiGoster(sekizler);
                 Console.WriteLine("Tutduğunuz sayı bunların içinde varmı?");
                 var op = Console.ReadLine();
                 if (op.ToLower() == "v")
@@ -106,27 +106,27 @@ namespace sayiTahminApp
                 Console.WriteLine("----------------------------------");
                 Console.WriteLine("Tutduğunuz sayı: " + toplam);
                 Console.WriteLine("Tekrar oynamak istermisiniz! (e/h)");
-                t = Console.ReadLine();
+                tekrar = Console.ReadLine();
                 Console.Clear();
             }
-            while (t.ToLower() == "e");
+            while (tekrar.ToLower() == "e");
 
             Console.WriteLine("Çıkmak için herhangibi bir tuşa basınız!.....");
             Console.ReadKey();
         }
 
-        internal static void hesapla(int[,] numbers)
+        internal static void kartiGoster(int[,] numbers)
         {
 
             for (int i = 0; i < numbers.GetLength(0); i++)
             {
                 for (int j = 0; j < numbers.GetLength(1); j++)
                 {
-                    var a = numbers[i, j];
-                    if (a.ToString().Length == 1)
-                        Console.Write(a + "  | ");
+                    var sayi = numbers[i, j];
+                    if (sayi.ToString().Length == 1)
+                        Console.Write(sayi + "  | ");
                     else
-                        Console.Write(a + " | ");
+                        Console.Write(sayi + " | ");
                 }
                 Console.WriteLine("");
             }
