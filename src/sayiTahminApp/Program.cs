@@ -55,8 +55,7 @@ namespace sayiTahminApp
 
                 kartiGoster(birler);
                 Console.WriteLine("Tutduğunuz sayı bunların içinde varmı?");
-                var tbi = Console.ReadLine();
-                if (tbi.ToLower() == "v")
+                if (Console.ReadLine().ToLower() == "v")
                 {
                     toplam += birler[0, 0];
                 }
@@ -64,32 +63,28 @@ namespace sayiTahminApp
                 Console.WriteLine("----------------------------------");
                 kartiGoster(dortler);
                 Console.WriteLine("Tutduğunuz sayı bunların içinde varmı?");
-                var tso = Console.ReadLine();
-                if (tso.ToLower() == "v")
+                if (Console.ReadLine().ToLower() == "v")
                 {
                     toplam += dortler[0, 0];
                 }
                 Console.WriteLine("----------------------------------");
                 kartiGoster(ikiler);
                 Console.WriteLine("Tutduğunuz sayı bunların içinde varmı?");
-                var yb = Console.ReadLine();
-                if (yb.ToLower() == "v")
+                if (Console.ReadLine().ToLower() == "v")
                 {
                     toplam += ikiler[0, 0];
                 }
                 Console.WriteLine("----------------------------------");
                 kartiGoster(otuzikiler);
                 Console.WriteLine("Tutduğunuz sayı bunların içinde varmı?");
-                var so = Console.ReadLine();
-                if (so.ToLower() == "v")
+                if (Console.ReadLine().ToLower() == "v")
                 {
                     toplam += otuzikiler[0, 0];
                 }
                 Console.WriteLine("----------------------------------");
                 kartiGoster(onaltilar);
                 Console.WriteLine("Tutduğunuz sayı bunların içinde varmı?");
-                var ea = Console.ReadLine();
-                if (ea.ToLower() == "v")
+                if (Console.ReadLine().ToLower() == "v")
                 {
                     toplam += onaltilar[0, 0];
                 }
@@ -97,8 +92,7 @@ namespace sayiTahminApp
                 Console.WriteLine("----------------------------------");
                 kartiGoster(sekizler);
                 Console.WriteLine("Tutduğunuz sayı bunların içinde varmı?");
-                var op = Console.ReadLine();
-                if (op.ToLower() == "v")
+                if (Console.ReadLine().ToLower() == "v")
                 {
                     toplam += sekizler[0, 0];
                 }
